@@ -1,0 +1,549 @@
+using onlineWingStore.Models;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.Entity;
+using System.Linq;
+using System.Web;
+using System.Web.Mvc;
+using System.Web.Security;
+
+namespace onlineWingStore.Controllers
+{
+    public class HomeController : Controller
+    {
+        IHomeRepository obj;
+
+        OnlineStoreEntities1 db = new OnlineStoreEntities1();
+
+        public HomeController(IHomeRepository b)
+        {
+            obj = b;
+
+        }
+        public ActionResult Index()
+        {
+            try
+            {
+                ViewBag.mainpagedata1 = obj.indexPageShoesInformationOne();
+
+                ViewBag.mainpagedata2 = obj.indexPageInformationTwo();
+
+                ViewBag.mainpagedata3 = obj.saftytShoesinformation();
+
+                return View();
+            }
+            catch (Exception)
+            {
+
+
+                return View("Error");
+            }
+            
+        }
+
+        public ActionResult Details(int id = 0)
+        {
+            CustomerTable customertable = db.CustomerTables.Find(id);
+            if (customertable == null)
+            {
+                return HttpNotFound();
+            }
+            return View(customertable);
+        }
+
+        public ActionResult Create()
+        {
+            return View();
+        }
+
+        [HttpPost]
+        public ActionResult Create(CustomerTable customertable)
+        {
+            if (ModelState.IsValid)
+            {
+                db.CustomerTables.Add(customertable);
+                db.SaveChanges();
+                return RedirectToAction("Index");
+            }
+
+            return View(customertable);
+        }
+
+        public ActionResult Edit(int id = 0)
+        {
+            CustomerTable customertable = db.CustomerTables.Find(id);
+            if (customertable == null)
+            {
+                return HttpNotFound();
+            }
+            return View(customertable);
+        }
+
+        [HttpPost]
+        public ActionResult Edit(CustomerTable customertable)
+        {
+            if (ModelState.IsValid)
+            {
+                db.Entry(customertable).State = System.Data.EntityState.Modified;
+                db.SaveChanges();
+                return RedirectToAction("Index");
+            }
+            return View(customertable);
+        }
+
+        public ActionResult Delete(int id = 0)
+        {
+            CustomerTable customertable = db.CustomerTables.Find(id);
+            if (customertable == null)
+            {
+                return HttpNotFound();
+            }
+            return View(customertable);
+        }
+
+        [HttpPost, ActionName("Delete")]
+        public ActionResult DeleteConfirmed(int id)
+        {
+            CustomerTable customertable = db.CustomerTables.Find(id);
+            db.CustomerTables.Remove(customertable);
+            db.SaveChanges();
+            return RedirectToAction("Index");
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            db.Dispose();
+            base.Dispose(disposing);
+        }
+
+        public ActionResult About()
+        {
+            return View();
+        }
+
+        public ActionResult ContactAction(CustomerFeedBackTable customerFeedBackBbject)
+        {
+            try
+            {
+                if (Session["key"] as CustomerTable == null)
+                    return RedirectToAction("Login");
+                obj.addContactInformation(customerFeedBackBbject);
+                return RedirectToAction("UserMainPage");
+            }
+            catch (Exception)
+            {
+
+
+                return View("Error");
+            }
+        }
+
+        public ActionResult Contact()
+        {
+            try
+            {
+                if (Session["key"] == null)
+                {
+                    return RedirectToAction("Login");
+                }
+                return View();
+            }
+            catch (Exception)
+            {
+
+                return View("Error");
+            }
+        }
+
+        public ActionResult Login()
+        {
+            return View();
+        }
+
+        public ActionResult SignUp()
+        {
+            return View();
+        }
+
+        public ActionResult Detailonep1()
+        {
+            return View();
+        }
+
+        public ActionResult LoginAction(CustomerTable customertableObject)
+        {
+            try
+            {
+                
+
+                CustomerTable customertable = customertableObject;
+
+                bool check = obj.checkLoginAction(customertableObject);
+
+                if (check)
+                {
+                    Session["key"] = customertable;
+                    return RedirectToAction("UserMainPage");
+                }
+                else
+                    return RedirectToAction("Login");
+            }
+            catch (Exception)
+            {
+
+                return View("Error");
+            }
+            
+            
+        }
+
+
+        public ActionResult SignupAction(CustomerTable CustTableObj)
+        {
+            try
+            {
+                bool check = obj.checkLoginAction(CustTableObj);
+                if (check)
+                    return RedirectToAction("SignUp");
+                obj.signupInformation(CustTableObj);
+                CustomerTable customertable = CustTableObj;
+                Session["key"] = customertable;
+                return RedirectToAction("UserMainPage");
+            }
+            catch (Exception)
+            {
+
+                return View("Error");
+            }
+            
+        }
+
+       
+        public JsonResult CheckUserName(CustomerTable customerTableObject)
+        {
+            try
+            {
+                var check = db.CustomerTables.Where(x => x.UserName == customerTableObject.UserName).ToList();
+                if (check.Count != 0)
+                    return Json(true, JsonRequestBehavior.AllowGet);
+                else
+                    return Json(false, JsonRequestBehavior.AllowGet);
+            }
+            catch (Exception)
+            {
+
+                return Json(false, JsonRequestBehavior.AllowGet);
+            }
+        }
+        
+        public JsonResult CheckProduct()
+        {
+            var name = Request["ProductName"];
+            try
+            {
+                var check = db.ProductTables.FirstOrDefault(x => x.ProductName.Equals(name));
+                
+                return Json(check, JsonRequestBehavior.AllowGet);
+            }
+            catch (Exception)
+            {
+
+                return Json(null, JsonRequestBehavior.AllowGet);
+            }
+
+
+        }
+        
+        public ActionResult MyAccount()
+        {
+            try
+            {
+                var emailId = Session["key"] as CustomerTable;
+                if (emailId == null)
+                {
+                    return RedirectToAction("Login");
+                }
+
+                CustomerTable detailsInformation = obj.myAccountInformation(emailId);
+                ViewBag.mydata = detailsInformation;
+                return View();
+            }
+            catch (Exception)
+            {
+
+                return View("Error");
+            }
+        }
+
+
+        public ActionResult AfterLogin()
+        {
+            ViewBag.mydata = db.CustomerTables.ToList();
+            return View();
+        }
+        
+
+        public ActionResult SportsShoes()
+        {
+            try
+            {
+
+                if (Session["key"] as CustomerTable == null)
+                {
+                    return RedirectToAction("Login");
+                }
+
+                var sportProducts = obj.sportsShoesinformation();
+
+                ViewBag.mainpagedata3 = sportProducts;
+
+                return View();
+            }
+            catch (Exception)
+            {
+
+
+                return View("Error");
+            }
+        }
+        
+        public ActionResult SaftyShoes()
+        {
+            try
+            {
+                if (Session["key"] as CustomerTable == null)
+                {
+                    return RedirectToAction("Login");
+                }
+
+                var saftyShoes = obj.saftytShoesinformation();
+
+                ViewBag.mainpagedata3 = saftyShoes;
+
+                return View();
+            }
+            catch (Exception)
+            {
+
+
+                return View("Error");
+            }
+        }
+        
+        public ActionResult OtherShoes()
+        {
+            try
+            {
+
+                if (Session["key"] as CustomerTable == null)
+                {
+                    return RedirectToAction("Login");
+                }
+
+                var otherShoes = obj.otherShoesinformation();
+
+                ViewBag.mainpagedata3 = otherShoes;
+
+                return View();
+            }
+            catch (Exception)
+            {
+
+
+                return View("Error");
+            }
+        }
+        
+        public ActionResult Detailtwop2()
+        {
+            return View();
+        }
+        
+        public ActionResult Detailtwop3()
+        {
+            return View();
+        }
+        
+        public ActionResult Detailtwop4()
+        {
+            return View();
+        }
+        
+        public ActionResult Detailone()
+        {
+            return View();
+        }
+        
+        public ActionResult Detailfour()
+        {
+            return View();
+        }
+        
+        public ActionResult Detailthree()
+        {
+            return View();
+        }
+        
+        public ActionResult Detailtwo()
+        {
+            return View();
+        }
+        
+        public ActionResult UserMainPage()
+        {
+            try
+            {
+
+                if (Session["key"] == null)
+                {
+                    return RedirectToAction("Login");
+                }
+
+                ViewBag.mainpagedata1 = obj.indexPageShoesInformationOne();
+
+                ViewBag.mainpagedata2 = obj.indexPageInformationTwo();
+
+                ViewBag.mainpagedata3 = obj.saftytShoesinformation();
+
+                return View();
+            }
+            catch (Exception)
+            {
+
+
+                return View("Error");
+            }
+        }
+        
+        public ActionResult Terms()
+        {
+            return View();
+        }
+        
+        public ActionResult Search()
+        {
+
+            var name = Request["ProductName"];
+            ProductTable searchProduct = db.ProductTables.First(x => x.ProductName.Equals(name));
+
+                return View(searchProduct);
+            
+        }
+        
+        public ActionResult LogoutAction()
+        {
+            try
+            {
+                Session.Clear();
+                Session["products"] = null;
+                Session["key"] = null;
+                return RedirectToAction("Index");
+            }
+            catch (Exception)
+            {
+
+
+                return View("Error");
+            }
+        }
+        
+        public ActionResult ViewCart()
+        {
+            try
+            {
+                List<ProductTable> cartItems = Session["products"] as List<ProductTable>;
+                if (cartItems == null)
+                {
+                    return RedirectToAction("UserMainPage");
+                }
+                ViewBag.mydata = cartItems;
+                return View();
+            }
+            catch (Exception)
+            {
+
+                return View("Error");
+            }
+        }
+        
+        public ActionResult AddToCart(ProductTable productObject)
+        {
+            try
+            {
+                List<ProductTable> cart = Session["products"] as List<ProductTable>;
+                if (cart == null)
+                    cart = new List<ProductTable>();
+
+                ProductTable product = new ProductTable();
+                product.ProductName = productObject.ProductName;
+                product.Price = productObject.Price;
+                product.ProductId = productObject.ProductId;
+                cart.Add(product);
+
+
+                Session["products"] = cart;
+                return RedirectToAction("UserMainPage");
+            }
+            catch (Exception)
+            {
+
+                return View("Error");
+            }
+        }
+        
+        public ActionResult DeleteProduct(int id)
+        {
+            try
+            {
+                List<ProductTable> delete = new List<ProductTable>();
+
+
+                List<ProductTable> cart = Session["products"] as List<ProductTable>;
+
+                foreach (ProductTable a in cart)
+                {
+                    if (a.ProductId.Equals(id))
+                    {
+                        delete.Add(a);
+                    }
+                }
+
+                foreach (ProductTable b in delete)
+                {
+                    cart.Remove(b);
+                }
+
+
+                Session["products"] = cart;
+
+
+                return RedirectToAction("ViewCart");
+            }
+            catch (Exception)
+            {
+
+                return View("Error");
+            }
+        }
+        
+        public ActionResult SuccessOrder()
+        {
+            try
+            {
+                List<ProductTable> cart = Session["products"] as List<ProductTable>;
+
+                if (cart == null)
+                    return RedirectToAction("../Home/UserMainPage");
+
+                return View();
+            }
+            catch (Exception)
+            {
+
+                return View("Error");
+            }
+        }
+
+    }
+}

@@ -1,0 +1,21 @@
+using onlineWingStore.Models;
+using System.Web;
+
+namespace onlineWingStore.Models
+{
+    public interface IHomeRepository
+    {
+        void signupInformation(CustomerTable c);
+        bool checkUserNameMethod(CustomerTable customerTableObject);
+        void addContactInformation(CustomerFeedBackTable customerFeedBAcktableObject);
+      
+        bool checkLoginAction(CustomerTable customerTableObject);
+        CustomerTable myAccountInformation(CustomerTable customerTableObject);
+        ProductTable sportsShoesinformation();
+        ProductTable saftytShoesinformation();
+        ProductTable otherShoesinformation();
+
+        ProductTable indexPageShoesInformationOne();
+        ProductTable indexPageInformationTwo();
+    }
+}
