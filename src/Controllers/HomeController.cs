@@ -85,7 +85,7 @@ namespace onlineWingStore.Controllers
         {
             if (ModelState.IsValid)
             {
-                db.Entry(customertable).State = System.Data.EntityState.Modified;
+                db.Entry(customertable).State = System.Data.Entity.EntityState.Modified;
                 db.SaveChanges();
                 return RedirectToAction("Index");
             }

@@ -1,0 +1,1 @@
+<%@ Application Inherits="onlineWingStore.MvcApplication" Language="C#" %>
