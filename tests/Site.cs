@@ -36,6 +36,15 @@ namespace onlineWingStore.Tests
             return name;
         }
 
+        // The id of the record whose Details page (detailsPath + id) shows the given text.
+        public string FindId(string detailsPath, string text)
+        {
+            for (int id = 1; id < 1000; id++)
+                if (Get(detailsPath + id).Contains(text))
+                    return id.ToString();
+            throw new InvalidOperationException(text + " is on no Details page");
+        }
+
         private string Read(HttpResponseMessage response)
         {
             Status = response.StatusCode;
