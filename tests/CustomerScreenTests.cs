@@ -9,13 +9,15 @@ namespace onlineWingStore.Tests
         private const string SafetyShoe = "Steel Toe Work Boot";
 
         [Fact]
-        public void SignUpLogsTheNewCustomerInAndRefusesTheSameNameAndPasswordAgain()
+        public void SignUpLogsTheNewCustomerInAndRefusesATakenName()
         {
             var site = new Site();
             string name = site.SignUp();
             Assert.Equal("/Home/UserMainPage", site.Location);
             Assert.Equal("true", site.Get("Home/CheckUserName?UserName=" + name));
             site.Post("Home/SignupAction", "UserName", name, "Password", "secret");
+            Assert.Equal("/Home/SignUp", site.Location);
+            site.Post("Home/SignupAction", "UserName", name, "Password", "other");
             Assert.Equal("/Home/SignUp", site.Location);
         }
 
@@ -42,12 +44,13 @@ namespace onlineWingStore.Tests
             site.Get("Home/SportsShoes");
             Assert.Equal("/Home/Login", site.Location);
             site.SignUp();
-            foreach (string page in new[] { "SportsShoes", "SaftyShoes", "OtherShoes" })
-                Assert.Contains(SafetyShoe, site.Get("Home/" + page));
+            Assert.Contains("Court Trainer", site.Get("Home/SportsShoes"));
+            Assert.Contains(SafetyShoe, site.Get("Home/SaftyShoes"));
+            Assert.Contains("Rubber Rain Boot", site.Get("Home/OtherShoes"));
         }
 
         [Fact]
-        public void SearchFindsAProductByNameAndAnUnknownNameShowsTheErrorPage()
+        public void SearchFindsAProductByNameAndSaysWhenNoneHasTheName()
         {
             var site = new Site();
             Assert.Contains("Size 43", site.Get("Home/Search?ProductName=Suede+Loafer"));
@@ -55,7 +58,7 @@ namespace onlineWingStore.Tests
             string name = site.SignUp();
             Assert.Equal("true", site.Get("Home/CheckUserName?UserName=" + name));
             Assert.Equal("false", site.Get("Home/CheckUserName?UserName=free" + name));
-            Assert.Contains("<h2>Error</h2>", site.Get("Home/Search?ProductName=No+Such+Shoe"));
+            Assert.Contains("No shoes by that name", site.Get("Home/Search?ProductName=No+Such+Shoe"));
         }
 
         [Fact]
@@ -65,10 +68,10 @@ namespace onlineWingStore.Tests
             site.Get("Home/ViewCart");
             Assert.Equal("/Home/UserMainPage", site.Location);
             site.Post("Home/AddToCart", "ProductId", "1", "ProductName", "Classic Leather Oxford", "Price", "79.99");
-            site.Post("Home/AddToCart", "ProductId", "4", "ProductName", "Trail Running Shoe", "Price", "94.90");
+            site.Post("Home/AddToCart", "ProductId", "4", "ProductName", "Trail Running Shoe", "Price", "0.01");
             string cart = site.Get("Home/ViewCart");
             Assert.Contains("Classic Leather Oxford", cart);
-            Assert.Contains("Trail Running Shoe", cart);
+            Assert.Contains("Trail Running Shoe, 94.90", cart);
             site.Get("Home/DeleteProduct/1");
             cart = site.Get("Home/ViewCart");
             Assert.DoesNotContain("Classic Leather Oxford", cart);
@@ -94,18 +97,27 @@ namespace onlineWingStore.Tests
             var site = new Site();
             site.Get("Home/MyAccount");
             Assert.Equal("/Home/Login", site.Location);
+            site.Get("Home/AfterLogin");
+            Assert.Equal("/Home/Login", site.Location);
             string name = site.SignUp();
             Assert.Contains(name, site.Get("Home/MyAccount"));
             Assert.Contains(name, site.Get("Home/AfterLogin"));
         }
 
         [Fact]
-        public void CustomerRecordsCanBeCreatedEditedAndDeleted()
+        public void CustomerRecordsCanBeCreatedAndEditedAndDeletedByTheirOwnCustomerOnly()
         {
             var site = new Site();
             string name = "record" + Guid.NewGuid().ToString("N");
             site.Post("Home/Create", "UserName", name, "Password", "first");
             string id = site.FindId("Home/Details/", name);
+            site.Post("Home/Edit/" + id, "CustomerId", id, "UserName", name, "Password", "changed");
+            site.Post("Home/Delete/" + id);
+            site.SignUp();
+            site.Post("Home/Delete/" + id);
+            Assert.Equal("/Home/Login", site.Location);
+            Assert.Contains("first", site.Get("Home/Details/" + id));
+            site.Post("Home/LoginAction", "UserName", name, "Password", "first");
             site.Post("Home/Edit/" + id, "CustomerId", id, "UserName", name, "Password", "second");
             Assert.Contains("second", site.Get("Home/Details/" + id));
             site.Post("Home/Delete/" + id);

@@ -63,5 +63,22 @@ namespace onlineWingStore.Tests
             new HomeRepository().addContactInformation(new CustomerFeedBackTable { Name = "Erin", Message = "Stored feedback" });
             Assert.Contains(new AdminRepository().customerResponseInformation(), feedback => feedback.Message == "Stored feedback");
         }
+
+        [Fact]
+        public void SavesThatFailReachTheCaller()
+        {
+            AppDomain.CurrentDomain.SetData("DataDirectory", Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName);
+            Assert.ThrowsAny<Exception>(() => new HomeRepository().signupInformation(new CustomerTable { UserName = "Frank", Password = "secret" }));
+            Assert.ThrowsAny<Exception>(() => new HomeRepository().addContactInformation(new CustomerFeedBackTable { Name = "Frank", Message = "Lost" }));
+        }
+
+        [Fact]
+        public void EachKindOfShoeIsItsOwnProduct()
+        {
+            var admin = new AdminRepository();
+            Assert.Equal("Court Trainer", admin.sportsShoesinformation().ProductName);
+            Assert.Equal("Steel Toe Work Boot", admin.saftytShoesinformation().ProductName);
+            Assert.Equal("Rubber Rain Boot", admin.otherShoesinformation().ProductName);
+        }
     }
 }

@@ -10,5 +10,7 @@ INSERT INTO ProductTable VALUES (1, 'Classic Leather Oxford', '79.99', '42', '15
 INSERT INTO ProductTable VALUES (2, 'Canvas Sneaker', '39.50', '40', '30');
 INSERT INTO ProductTable VALUES (3, 'Suede Loafer', '64.00', '43', '12');
 INSERT INTO ProductTable VALUES (4, 'Trail Running Shoe', '94.90', '44', '20');
-INSERT INTO ProductTable VALUES (125515, 'Steel Toe Work Boot', '119.00', '45', '8');
+INSERT INTO ProductTable VALUES (125515, 'Court Trainer', '89.00', '43', '10');
+INSERT INTO ProductTable VALUES (125516, 'Steel Toe Work Boot', '119.00', '45', '8');
+INSERT INTO ProductTable VALUES (125517, 'Rubber Rain Boot', '45.00', '41', '25');
 INSERT INTO AdminTable (AdminUserName, AdminPassword) VALUES ('admin', 'admin123');

@@ -101,6 +101,10 @@ public class CustomerFeedBackController : Controller
     public ActionResult DeleteConfirmed(int id)
     {
         CustomerFeedBackTable customerfeedbacktable = db.CustomerFeedBackTables.Find(id);
+        if (customerfeedbacktable == null)
+        {
+            return HttpNotFound();
+        }
         db.CustomerFeedBackTables.Remove(customerfeedbacktable);
         db.SaveChanges();
         return RedirectToAction("Index");

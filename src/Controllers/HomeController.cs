@@ -83,6 +83,9 @@ namespace onlineWingStore.Controllers
         [HttpPost]
         public ActionResult Edit(CustomerTable customertable)
         {
+            CustomerTable customer = Session["key"] as CustomerTable;
+            if (customer == null || !db.CustomerTables.Any(x => x.CustomerId == customertable.CustomerId && x.UserName == customer.UserName))
+                return RedirectToAction("Login");
             if (ModelState.IsValid)
             {
                 db.Entry(customertable).State = System.Data.Entity.EntityState.Modified;
@@ -105,7 +108,14 @@ namespace onlineWingStore.Controllers
         [HttpPost, ActionName("Delete")]
         public ActionResult DeleteConfirmed(int id)
         {
+            CustomerTable customer = Session["key"] as CustomerTable;
             CustomerTable customertable = db.CustomerTables.Find(id);
+            if (customertable == null)
+            {
+                return HttpNotFound();
+            }
+            if (customer == null || customertable.UserName != customer.UserName)
+                return RedirectToAction("Login");
             db.CustomerTables.Remove(customertable);
             db.SaveChanges();
             return RedirectToAction("Index");
@@ -203,7 +213,7 @@ namespace onlineWingStore.Controllers
         {
             try
             {
-                bool check = obj.checkLoginAction(CustTableObj);
+                bool check = obj.checkUserNameMethod(CustTableObj);
                 if (check)
                     return RedirectToAction("SignUp");
                 obj.signupInformation(CustTableObj);
@@ -279,6 +289,8 @@ namespace onlineWingStore.Controllers
 
         public ActionResult AfterLogin()
         {
+            if (Session["key"] as CustomerTable == null)
+                return RedirectToAction("Login");
             ViewBag.mydata = db.CustomerTables.ToList();
             return View();
         }
@@ -425,7 +437,7 @@ namespace onlineWingStore.Controllers
         {
 
             var name = Request["ProductName"];
-            ProductTable searchProduct = db.ProductTables.First(x => x.ProductName.Equals(name));
+            ProductTable searchProduct = db.ProductTables.FirstOrDefault(x => x.ProductName.Equals(name));
 
                 return View(searchProduct);
             
@@ -477,7 +489,7 @@ namespace onlineWingStore.Controllers
 
                 ProductTable product = new ProductTable();
                 product.ProductName = productObject.ProductName;
-                product.Price = productObject.Price;
+                product.Price = db.ProductTables.Find(productObject.ProductId).Price;
                 product.ProductId = productObject.ProductId;
                 cart.Add(product);
 
@@ -499,7 +511,7 @@ namespace onlineWingStore.Controllers
                 List<ProductTable> delete = new List<ProductTable>();
 
 
-                List<ProductTable> cart = Session["products"] as List<ProductTable>;
+                List<ProductTable> cart = Session["products"] as List<ProductTable> ?? new List<ProductTable>();
 
                 foreach (ProductTable a in cart)
                 {

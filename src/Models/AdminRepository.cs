@@ -102,7 +102,7 @@ namespace onlineWingStore.Models
 
                 try
                 {
-                    var SportsShoesProductInformationInformationOne = dbObject.ProductTables.FirstOrDefault(x => x.ProductId.Equals(125515));
+                    var SportsShoesProductInformationInformationOne = dbObject.ProductTables.FirstOrDefault(x => x.ProductId.Equals(125516));
 
 
                     return SportsShoesProductInformationInformationOne;
@@ -124,7 +124,7 @@ namespace onlineWingStore.Models
 
                 try
                 {
-                    var SportsShoesProductInformationInformationOne = dbObject.ProductTables.FirstOrDefault(x => x.ProductId.Equals(125515));
+                    var SportsShoesProductInformationInformationOne = dbObject.ProductTables.FirstOrDefault(x => x.ProductId.Equals(125517));
 
 
                     return SportsShoesProductInformationInformationOne;

@@ -27,6 +27,7 @@ namespace onlineWingStore.Models
                 catch (Exception e)
                 {
                     Console.WriteLine(e);
+                    throw;
                 }
             }
 
@@ -86,6 +87,7 @@ namespace onlineWingStore.Models
                 catch(Exception e)
                 {
                     Console.WriteLine(e);
+                    throw;
                 }
             }
         }
@@ -179,7 +181,7 @@ namespace onlineWingStore.Models
 
                 try
                 {
-                    var SportsShoesProductInformationInformationOne = dbObject.ProductTables.FirstOrDefault(x => x.ProductId.Equals(125515));
+                    var SportsShoesProductInformationInformationOne = dbObject.ProductTables.FirstOrDefault(x => x.ProductId.Equals(125516));
 
 
                     return SportsShoesProductInformationInformationOne;
@@ -201,7 +203,7 @@ namespace onlineWingStore.Models
 
                 try
                 {
-                    var SportsShoesProductInformationInformationOne = dbObject.ProductTables.FirstOrDefault(x => x.ProductId.Equals(125515));
+                    var SportsShoesProductInformationInformationOne = dbObject.ProductTables.FirstOrDefault(x => x.ProductId.Equals(125517));
 
 
                     return SportsShoesProductInformationInformationOne;
