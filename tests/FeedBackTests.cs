@@ -77,7 +77,7 @@ namespace onlineWingStore.Tests
         {
             var admin = new AdminRepository();
             Assert.Equal("Court Trainer", admin.sportsShoesinformation().ProductName);
-            Assert.Equal("Steel Toe Work Boot", admin.saftytShoesinformation().ProductName);
+            Assert.Equal("Steel Toe Work Boot", admin.safetyShoesinformation().ProductName);
             Assert.Equal("Rubber Rain Boot", admin.otherShoesinformation().ProductName);
         }
     }

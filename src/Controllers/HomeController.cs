@@ -12,24 +12,24 @@ namespace onlineWingStore.Controllers
 {
     public class HomeController : Controller
     {
-        IHomeRepository obj;
+        IHomeRepository repository;
 
         OnlineStoreEntities1 db = new OnlineStoreEntities1();
 
-        public HomeController(IHomeRepository b)
+        public HomeController(IHomeRepository homeRepository)
         {
-            obj = b;
+            repository = homeRepository;
 
         }
         public ActionResult Index()
         {
             try
             {
-                ViewBag.mainpagedata1 = obj.indexPageShoesInformationOne();
+                ViewBag.mainpagedata1 = repository.indexPageShoesInformationOne();
 
-                ViewBag.mainpagedata2 = obj.indexPageInformationTwo();
+                ViewBag.mainpagedata2 = repository.indexPageInformationTwo();
 
-                ViewBag.mainpagedata3 = obj.saftytShoesinformation();
+                ViewBag.mainpagedata3 = repository.safetyShoesinformation();
 
                 return View();
             }
@@ -132,13 +132,13 @@ namespace onlineWingStore.Controllers
             return View();
         }
 
-        public ActionResult ContactAction(CustomerFeedBackTable customerFeedBackBbject)
+        public ActionResult ContactAction(CustomerFeedBackTable customerFeedBackObject)
         {
             try
             {
                 if (Session["key"] as CustomerTable == null)
                     return RedirectToAction("Login");
-                obj.addContactInformation(customerFeedBackBbject);
+                repository.addContactInformation(customerFeedBackObject);
                 return RedirectToAction("UserMainPage");
             }
             catch (Exception)
@@ -189,7 +189,7 @@ namespace onlineWingStore.Controllers
 
                 CustomerTable customertable = customertableObject;
 
-                bool check = obj.checkLoginAction(customertableObject);
+                bool check = repository.checkLoginAction(customertableObject);
 
                 if (check)
                 {
@@ -213,10 +213,10 @@ namespace onlineWingStore.Controllers
         {
             try
             {
-                bool check = obj.checkUserNameMethod(CustTableObj);
+                bool check = repository.checkUserNameMethod(CustTableObj);
                 if (check)
                     return RedirectToAction("SignUp");
-                obj.signupInformation(CustTableObj);
+                repository.signupInformation(CustTableObj);
                 CustomerTable customertable = CustTableObj;
                 Session["key"] = customertable;
                 return RedirectToAction("UserMainPage");
@@ -269,13 +269,13 @@ namespace onlineWingStore.Controllers
         {
             try
             {
-                var emailId = Session["key"] as CustomerTable;
-                if (emailId == null)
+                var customer = Session["key"] as CustomerTable;
+                if (customer == null)
                 {
                     return RedirectToAction("Login");
                 }
 
-                CustomerTable detailsInformation = obj.myAccountInformation(emailId);
+                CustomerTable detailsInformation = repository.myAccountInformation(customer);
                 ViewBag.mydata = detailsInformation;
                 return View();
             }
@@ -306,7 +306,7 @@ namespace onlineWingStore.Controllers
                     return RedirectToAction("Login");
                 }
 
-                var sportProducts = obj.sportsShoesinformation();
+                var sportProducts = repository.sportsShoesinformation();
 
                 ViewBag.mainpagedata3 = sportProducts;
 
@@ -329,9 +329,9 @@ namespace onlineWingStore.Controllers
                     return RedirectToAction("Login");
                 }
 
-                var saftyShoes = obj.saftytShoesinformation();
+                var safetyShoes = repository.safetyShoesinformation();
 
-                ViewBag.mainpagedata3 = saftyShoes;
+                ViewBag.mainpagedata3 = safetyShoes;
 
                 return View();
             }
@@ -353,7 +353,7 @@ namespace onlineWingStore.Controllers
                     return RedirectToAction("Login");
                 }
 
-                var otherShoes = obj.otherShoesinformation();
+                var otherShoes = repository.otherShoesinformation();
 
                 ViewBag.mainpagedata3 = otherShoes;
 
@@ -412,11 +412,11 @@ namespace onlineWingStore.Controllers
                     return RedirectToAction("Login");
                 }
 
-                ViewBag.mainpagedata1 = obj.indexPageShoesInformationOne();
+                ViewBag.mainpagedata1 = repository.indexPageShoesInformationOne();
 
-                ViewBag.mainpagedata2 = obj.indexPageInformationTwo();
+                ViewBag.mainpagedata2 = repository.indexPageInformationTwo();
 
-                ViewBag.mainpagedata3 = obj.saftytShoesinformation();
+                ViewBag.mainpagedata3 = repository.safetyShoesinformation();
 
                 return View();
             }

@@ -95,7 +95,7 @@ namespace onlineWingStore.Models
                 
         }
 
-        public ProductTable saftytShoesinformation()
+        public ProductTable safetyShoesinformation()
         {
             using (OnlineStoreEntities1 dbObject = new OnlineStoreEntities1())
             {

@@ -69,7 +69,7 @@ namespace onlineWingStore.Models
 
         //method to add contact information from Contact page
 
-        public void addContactInformation(CustomerFeedBackTable customerFeedBAcktableObject)
+        public void addContactInformation(CustomerFeedBackTable customerFeedBackTableObject)
         {
             // create an object of onlineStoreEntities representing the database
             using (OnlineStoreEntities1 dbObject = new OnlineStoreEntities1())
@@ -77,7 +77,7 @@ namespace onlineWingStore.Models
                 // add values to temporary database
                 try
                 {
-                    dbObject.CustomerFeedBackTables.Add(customerFeedBAcktableObject);
+                    dbObject.CustomerFeedBackTables.Add(customerFeedBackTableObject);
 
                     // save the values to the actual database
                     dbObject.SaveChanges();
@@ -174,7 +174,7 @@ namespace onlineWingStore.Models
 
         }
 
-        public ProductTable saftytShoesinformation()
+        public ProductTable safetyShoesinformation()
         {
            using (OnlineStoreEntities1 dbObject = new OnlineStoreEntities1())
             {

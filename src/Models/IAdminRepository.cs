@@ -8,7 +8,7 @@ namespace onlineWingStore.Models
         bool checkLoginInformation(AdminTable adminTableObject);
         List<CustomerFeedBackTable> customerResponseInformation();
         ProductTable sportsShoesinformation();
-        ProductTable saftytShoesinformation();
+        ProductTable safetyShoesinformation();
         ProductTable otherShoesinformation();
         ProductTable getInformationFromDatabaseOne();
         ProductTable getInformationFromDatabaseTwo();

@@ -7,12 +7,12 @@ namespace onlineWingStore.Models
     {
         void signupInformation(CustomerTable c);
         bool checkUserNameMethod(CustomerTable customerTableObject);
-        void addContactInformation(CustomerFeedBackTable customerFeedBAcktableObject);
+        void addContactInformation(CustomerFeedBackTable customerFeedBackTableObject);
       
         bool checkLoginAction(CustomerTable customerTableObject);
         CustomerTable myAccountInformation(CustomerTable customerTableObject);
         ProductTable sportsShoesinformation();
-        ProductTable saftytShoesinformation();
+        ProductTable safetyShoesinformation();
         ProductTable otherShoesinformation();
 
         ProductTable indexPageShoesInformationOne();
