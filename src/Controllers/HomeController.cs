@@ -185,15 +185,11 @@ namespace onlineWingStore.Controllers
         {
             try
             {
-                
-
-                CustomerTable customertable = customertableObject;
-
                 bool check = repository.checkLoginAction(customertableObject);
 
                 if (check)
                 {
-                    Session["key"] = customertable;
+                    Session["key"] = customertableObject;
                     return RedirectToAction("UserMainPage");
                 }
                 else
@@ -217,8 +213,7 @@ namespace onlineWingStore.Controllers
                 if (check)
                     return RedirectToAction("SignUp");
                 repository.signupInformation(CustTableObj);
-                CustomerTable customertable = CustTableObj;
-                Session["key"] = customertable;
+                Session["key"] = CustTableObj;
                 return RedirectToAction("UserMainPage");
             }
             catch (Exception)
@@ -252,9 +247,7 @@ namespace onlineWingStore.Controllers
             var name = Request["ProductName"];
             try
             {
-                var check = db.ProductTables.FirstOrDefault(x => x.ProductName.Equals(name));
-                
-                return Json(check, JsonRequestBehavior.AllowGet);
+                return Json(db.ProductTables.FirstOrDefault(x => x.ProductName.Equals(name)), JsonRequestBehavior.AllowGet);
             }
             catch (Exception)
             {
@@ -275,8 +268,7 @@ namespace onlineWingStore.Controllers
                     return RedirectToAction("Login");
                 }
 
-                CustomerTable detailsInformation = repository.myAccountInformation(customer);
-                ViewBag.mydata = detailsInformation;
+                ViewBag.mydata = repository.myAccountInformation(customer);
                 return View();
             }
             catch (Exception)
@@ -306,9 +298,7 @@ namespace onlineWingStore.Controllers
                     return RedirectToAction("Login");
                 }
 
-                var sportProducts = repository.sportsShoesinformation();
-
-                ViewBag.mainpagedata3 = sportProducts;
+                ViewBag.mainpagedata3 = repository.sportsShoesinformation();
 
                 return View();
             }
@@ -329,9 +319,7 @@ namespace onlineWingStore.Controllers
                     return RedirectToAction("Login");
                 }
 
-                var safetyShoes = repository.safetyShoesinformation();
-
-                ViewBag.mainpagedata3 = safetyShoes;
+                ViewBag.mainpagedata3 = repository.safetyShoesinformation();
 
                 return View();
             }
@@ -353,9 +341,7 @@ namespace onlineWingStore.Controllers
                     return RedirectToAction("Login");
                 }
 
-                var otherShoes = repository.otherShoesinformation();
-
-                ViewBag.mainpagedata3 = otherShoes;
+                ViewBag.mainpagedata3 = repository.otherShoesinformation();
 
                 return View();
             }

@@ -16,7 +16,6 @@ namespace onlineWingStore.Models
             using (OnlineStoreEntities1 dbObject = new OnlineStoreEntities1())
 
             {
-                bool checkFlag = false;
 
                 try
                 {
@@ -40,7 +39,7 @@ namespace onlineWingStore.Models
 
                 catch (Exception e)
                 {
-                    return checkFlag;
+                    return false;
                 }
             }
               
@@ -55,10 +54,7 @@ namespace onlineWingStore.Models
 
                 try
                 {
-                    var customerResponseMessage = dbObject.CustomerFeedBackTables.ToList();
-
-
-                    return customerResponseMessage;
+                    return dbObject.CustomerFeedBackTables.ToList();
 
                 }
 
@@ -78,10 +74,7 @@ namespace onlineWingStore.Models
 
                 try
                 {
-                    var SportsShoesProductInformationInformationOne = dbObject.ProductTables.FirstOrDefault(x => x.ProductId.Equals(125515));
-
-
-                    return SportsShoesProductInformationInformationOne;
+                    return dbObject.ProductTables.FirstOrDefault(x => x.ProductId.Equals(125515));
 
                 }
 
@@ -102,10 +95,7 @@ namespace onlineWingStore.Models
 
                 try
                 {
-                    var SportsShoesProductInformationInformationOne = dbObject.ProductTables.FirstOrDefault(x => x.ProductId.Equals(125516));
-
-
-                    return SportsShoesProductInformationInformationOne;
+                    return dbObject.ProductTables.FirstOrDefault(x => x.ProductId.Equals(125516));
 
                 }
 
@@ -124,10 +114,7 @@ namespace onlineWingStore.Models
 
                 try
                 {
-                    var SportsShoesProductInformationInformationOne = dbObject.ProductTables.FirstOrDefault(x => x.ProductId.Equals(125517));
-
-
-                    return SportsShoesProductInformationInformationOne;
+                    return dbObject.ProductTables.FirstOrDefault(x => x.ProductId.Equals(125517));
 
                 }
 
@@ -146,10 +133,7 @@ namespace onlineWingStore.Models
 
                 try
                 {
-                    var payment = dbObject.ProductTables.FirstOrDefault(x => x.ProductId.Equals(1));
-
-
-                    return payment;
+                    return dbObject.ProductTables.FirstOrDefault(x => x.ProductId.Equals(1));
 
                 }
 
@@ -170,10 +154,7 @@ namespace onlineWingStore.Models
 
                 try
                 {
-                    var payment = dbObject.ProductTables.FirstOrDefault(x => x.ProductId.Equals(2));
-
-
-                    return payment;
+                    return dbObject.ProductTables.FirstOrDefault(x => x.ProductId.Equals(2));
 
                 }
 
@@ -194,10 +175,7 @@ namespace onlineWingStore.Models
 
                 try
                 {
-                    var payment = dbObject.ProductTables.FirstOrDefault(x => x.ProductId.Equals(3));
-
-
-                    return payment;
+                    return dbObject.ProductTables.FirstOrDefault(x => x.ProductId.Equals(3));
 
                 }
 
@@ -218,10 +196,7 @@ namespace onlineWingStore.Models
 
                 try
                 {
-                    var indexPageShoesInformationOne = dbObject.ProductTables.FirstOrDefault(x => x.ProductId.Equals(1));
-
-
-                    return indexPageShoesInformationOne;
+                    return dbObject.ProductTables.FirstOrDefault(x => x.ProductId.Equals(1));
 
                 }
 
@@ -239,10 +214,7 @@ namespace onlineWingStore.Models
 
                 try
                 {
-                    var indexPageShoesInformationOne = dbObject.ProductTables.FirstOrDefault(x => x.ProductId.Equals(4));
-
-
-                    return indexPageShoesInformationOne;
+                    return dbObject.ProductTables.FirstOrDefault(x => x.ProductId.Equals(4));
 
                 }
 

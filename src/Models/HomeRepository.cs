@@ -40,7 +40,6 @@ namespace onlineWingStore.Models
             using (OnlineStoreEntities1 dbObject = new OnlineStoreEntities1())
                 {
 
-                bool checkFlag = false;
 
                 try
                 {
@@ -61,7 +60,7 @@ namespace onlineWingStore.Models
 
                 catch (Exception e)
                 {
-                    return checkFlag;
+                    return false;
                 }
 
             }
@@ -97,7 +96,6 @@ namespace onlineWingStore.Models
 
             OnlineStoreEntities1 dbObject = new OnlineStoreEntities1();
 
-            bool checkFlag = false;
 
             try
             {
@@ -118,7 +116,7 @@ namespace onlineWingStore.Models
 
             catch(Exception e)
             {
-                return checkFlag;
+                return false;
             }
 
             finally
@@ -135,8 +133,7 @@ namespace onlineWingStore.Models
           
             try
             {
-                var myAccountInformation = dbObject.CustomerTables.FirstOrDefault(x => (x.UserName == customerTableObject.UserName));
-                return myAccountInformation;
+                return dbObject.CustomerTables.FirstOrDefault(x => (x.UserName == customerTableObject.UserName));
             }
             
             catch(Exception e)
@@ -158,10 +155,7 @@ namespace onlineWingStore.Models
 
                 try
                 {
-                    var SportsShoesProductInformationInformationOne = dbObject.ProductTables.FirstOrDefault(x => x.ProductId.Equals(125515));
-
-
-                    return SportsShoesProductInformationInformationOne;
+                    return dbObject.ProductTables.FirstOrDefault(x => x.ProductId.Equals(125515));
 
                 }
 
@@ -181,10 +175,7 @@ namespace onlineWingStore.Models
 
                 try
                 {
-                    var SportsShoesProductInformationInformationOne = dbObject.ProductTables.FirstOrDefault(x => x.ProductId.Equals(125516));
-
-
-                    return SportsShoesProductInformationInformationOne;
+                    return dbObject.ProductTables.FirstOrDefault(x => x.ProductId.Equals(125516));
 
                 }
 
@@ -203,10 +194,7 @@ namespace onlineWingStore.Models
 
                 try
                 {
-                    var SportsShoesProductInformationInformationOne = dbObject.ProductTables.FirstOrDefault(x => x.ProductId.Equals(125517));
-
-
-                    return SportsShoesProductInformationInformationOne;
+                    return dbObject.ProductTables.FirstOrDefault(x => x.ProductId.Equals(125517));
 
                 }
 
@@ -225,10 +213,7 @@ namespace onlineWingStore.Models
 
                 try
                 {
-                    var indexPageShoesInformationOne = dbObject.ProductTables.FirstOrDefault(x => x.ProductId.Equals(1));
-
-
-                    return indexPageShoesInformationOne;
+                    return dbObject.ProductTables.FirstOrDefault(x => x.ProductId.Equals(1));
 
                 }
 
@@ -247,10 +232,7 @@ namespace onlineWingStore.Models
 
                 try
                 {
-                    var indexPageShoesInformationTwo = dbObject.ProductTables.FirstOrDefault(x => x.ProductId.Equals(4));
-
-
-                    return indexPageShoesInformationTwo;
+                    return dbObject.ProductTables.FirstOrDefault(x => x.ProductId.Equals(4));
 
                 }
 
