@@ -8,7 +8,7 @@ namespace onlineWingStore
         public static void RegisterGlobalFilters(GlobalFilterCollection filters)
         {
             // HandleErrorAttribute only renders the Error view when customErrors is enabled.
-            filters.Add((new HandleErrorAttribute()));
+            filters.Add(new HandleErrorAttribute());
         }
     }
 }

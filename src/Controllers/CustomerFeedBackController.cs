@@ -14,7 +14,10 @@ public class CustomerFeedBackController : Controller
     //
     // GET: /CustomerFeedBack/
 
-    public ActionResult Index()    {        return View(db.CustomerFeedBackTables.ToList());    }
+    public ActionResult Index()
+    {
+        return View(db.CustomerFeedBackTables.ToList());
+    }
 
     //
     // GET: /CustomerFeedBack/Details/5
@@ -132,11 +135,9 @@ public class CustomerFeedBackController : Controller
     {
         try
         {
-            {
-                db.CustomerFeedBackTables.Add(customerfeedbackobject);
-                db.SaveChanges();
-                return RedirectToAction("Index");
-            }            
+            db.CustomerFeedBackTables.Add(customerfeedbackobject);
+            db.SaveChanges();
+            return RedirectToAction("Index");
         }
         catch (System.Exception )
         {
@@ -149,11 +150,9 @@ public class CustomerFeedBackController : Controller
     {
         try
         {
-            {
-                ViewBag.mydata = db.CustomerFeedBackTables.ToList();
+            ViewBag.mydata = db.CustomerFeedBackTables.ToList();
 
-                return View();
-            }                      
+            return View();
         }
         catch (System.Exception )
         {

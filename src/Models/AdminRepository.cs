@@ -37,7 +37,7 @@ namespace onlineWingStore.Models
 
 
 
-                catch (Exception e)
+                catch (Exception)
                 {
                     return false;
                 }
@@ -58,7 +58,7 @@ namespace onlineWingStore.Models
 
                 }
 
-                catch (Exception e)
+                catch (Exception)
                 {
                     return null;
                 }
@@ -78,7 +78,7 @@ namespace onlineWingStore.Models
 
                 }
 
-                catch (Exception e)
+                catch (Exception)
                 {
                     return null;
                 }
@@ -99,7 +99,7 @@ namespace onlineWingStore.Models
 
                 }
 
-                catch (Exception e)
+                catch (Exception)
                 {
                     return null;
                 }
@@ -118,7 +118,7 @@ namespace onlineWingStore.Models
 
                 }
 
-                catch (Exception e)
+                catch (Exception)
                 {
                     return null;
                 }
@@ -137,7 +137,7 @@ namespace onlineWingStore.Models
 
                 }
 
-                catch (Exception e)
+                catch (Exception)
                 {
                     return null;
                 }
@@ -158,7 +158,7 @@ namespace onlineWingStore.Models
 
                 }
 
-                catch (Exception e)
+                catch (Exception)
                 {
                     return null;
                 }
@@ -179,7 +179,7 @@ namespace onlineWingStore.Models
 
                 }
 
-                catch (Exception e)
+                catch (Exception)
                 {
                     return null;
                 }
@@ -200,7 +200,7 @@ namespace onlineWingStore.Models
 
                 }
 
-                catch (Exception e)
+                catch (Exception)
                 {
                     return null;
                 }
@@ -218,7 +218,7 @@ namespace onlineWingStore.Models
 
                 }
 
-                catch (Exception e)
+                catch (Exception)
                 {
                     return null;
                 }

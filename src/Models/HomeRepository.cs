@@ -58,7 +58,7 @@ namespace onlineWingStore.Models
 
                 }
 
-                catch (Exception e)
+                catch (Exception)
                 {
                     return false;
                 }
@@ -114,7 +114,7 @@ namespace onlineWingStore.Models
                 
             }
 
-            catch(Exception e)
+            catch(Exception)
             {
                 return false;
             }
@@ -136,7 +136,7 @@ namespace onlineWingStore.Models
                 return dbObject.CustomerTables.FirstOrDefault(x => (x.UserName == customerTableObject.UserName));
             }
             
-            catch(Exception e)
+            catch(Exception)
             {
                 return null;
             }
@@ -159,7 +159,7 @@ namespace onlineWingStore.Models
 
                 }
 
-                catch (Exception e)
+                catch (Exception)
                 {
                     return null;
                 }
@@ -179,7 +179,7 @@ namespace onlineWingStore.Models
 
                 }
 
-                catch (Exception e)
+                catch (Exception)
                 {
                     return null;
                 }
@@ -198,7 +198,7 @@ namespace onlineWingStore.Models
 
                 }
 
-                catch (Exception e)
+                catch (Exception)
                 {
                     return null;
                 }
@@ -217,7 +217,7 @@ namespace onlineWingStore.Models
 
                 }
 
-                catch (Exception e)
+                catch (Exception)
                 {
                     return null;
                 }
@@ -236,7 +236,7 @@ namespace onlineWingStore.Models
 
                 }
 
-                catch (Exception e)
+                catch (Exception)
                 {
                     return null;
                 }
